@@ -75,7 +75,6 @@ void Set(object o, params object[] f)
     }
 }
 
-// what the screen shows: each Text shown, and the cube
 void Show()
 {
     foreach (var g in GameObject.all.Where(g => g.activeSelf))

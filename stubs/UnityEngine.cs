@@ -91,7 +91,6 @@ namespace UnityEngine
 
     public static class Loop
     {
-        // one frame of the active objects: Start once on new scripts, then Update
         public static void Frame(bool click)
         {
             Input.down = click;

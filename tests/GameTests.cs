@@ -35,6 +35,8 @@ public class GameTests
     {
         var s = Play("click\nhit\nhit\nclick\nwait 10\n");
         Assert.Equal("成功クリック:2\n失敗クリック:1\n合計クリック数:3\n成功率:70％\nrestart\nquit\n", s[^1]);
+        Assert.Contains("失敗クリック:2\n", Play("click\nclick\nclick\nwait 10\n")[^1]);
+        Assert.Contains("成功率:30％", Play("click\nhit\nclick\nclick\nwait 10\n")[^1]);
     }
 
     [Fact]

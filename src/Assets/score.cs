@@ -13,7 +13,7 @@ public class score : MonoBehaviour
     {//小数第2位で四捨五入
          if (point == 0)
         {
-            miss = 0;
+            miss = allpoint;
             hiritu = 0;
             return new float[] { point, allpoint, miss, hiritu };
         }

@@ -55,7 +55,7 @@ public class timer : MonoBehaviour
          mytext.text = $"成功クリック:{re[0]}\n" +
                        $"失敗クリック:{re[2]}\n" +
                        $"合計クリック数:{re[1]}\n" +
-                       $"成功率:{re[3]*100}％";
+                       $"成功率:{re[3]*100:0}％";
         result.SetActive(true);
         targetObject.SetActive(false);
         button.SetActive(true);
