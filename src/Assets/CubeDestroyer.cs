@@ -2,12 +2,12 @@ using UnityEngine;
 
 public class CubeDestroyer : MonoBehaviour
 {
-    cubesc cubescc;
+    cubesc spawner;
     score sc;
     // Start is called before the first frame update
     void Start()
     {
-         cubescc = FindObjectOfType<cubesc>();
+         spawner = FindObjectOfType<cubesc>();
          sc = FindObjectOfType<score>();
 
     }
@@ -16,6 +16,6 @@ public class CubeDestroyer : MonoBehaviour
     {
         Destroy(gameObject);
         sc.point++;
-        cubescc.spawncube = false;
+        spawner.spawncube = false;
     }
 }

@@ -7,7 +7,7 @@ public class GameStarter : MonoBehaviour
     [SerializeField]
     GameObject texttime;
 
-    cubesc cubescc;
+    cubesc spawner;
     score sc;
     timer timer;
 
@@ -15,7 +15,7 @@ public class GameStarter : MonoBehaviour
     public bool isFinished;
     void Start()
     {
-     cubescc = FindObjectOfType<cubesc>();
+     spawner = FindObjectOfType<cubesc>();
      sc = FindObjectOfType<score>();
      timer = FindObjectOfType<timer>();
     }
@@ -34,7 +34,7 @@ public class GameStarter : MonoBehaviour
        starte = true;
        texte.SetActive(false);
        texttime.SetActive(true);
-       cubescc.cubespawn();
+       spawner.cubespawn();
     }
     
      
