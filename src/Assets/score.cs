@@ -19,8 +19,7 @@ public class score : MonoBehaviour
         }
 
         miss = allpoint - point;
-        double temp = point / allpoint;
-        hiritu = (float)Math.Round(temp, 1, MidpointRounding.AwayFromZero);
+        hiritu = (float)Math.Round(point / allpoint, 1, MidpointRounding.AwayFromZero);
 
         return new float[] { point, allpoint, miss, hiritu };
 
